@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class aplastadora : MonoBehaviour {
+	
+	public GameObject objeto;
+	bool isvisible;
+	public float seconds = 5;
+	
+	/// <summary>
+	/// Arms after seconds elapse; any collider entering afterwards plays "aplastadora".
+	/// </summary>
+	void Update () {
+		if (seconds > 0) 
+			seconds -= Time.deltaTime;
+		if (seconds <= 0)
+			isvisible=true;
+		}
+		
+	void  OnTriggerEnter (){
+		if (isvisible)
+			objeto.animation.Play("aplastadora");
+	}
+	}
