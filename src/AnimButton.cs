@@ -28,9 +28,9 @@ public class AnimButton : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Not called by Unity automatically.
+	/// Runs when the object is loaded: the button starts hidden until something shows it.
 	/// </summary>
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		gameObject.SetActive(false);
 	}

@@ -30,9 +30,9 @@ public class AnimSoundButton : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Only has an effect if called explicitly.
+	/// Runs when the object is loaded: the button starts hidden until something shows it.
 	/// </summary>
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		gameObject.SetActive(false);
 	}

@@ -32,9 +32,9 @@ public class ConfirmPromptTrigger : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Main is not a Unity message, so it only runs if called elsewhere.
+	/// Runs when the object is loaded: the prompt starts hidden until this is clicked.
 	/// </summary>
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		estas.SetActive(false);
 		YesButton.SetActive(false);

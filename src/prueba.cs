@@ -30,7 +30,7 @@ public class prueba : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main()
+	public virtual void Awake()
 	{
 		jetpack.SetActive(false);
 		Normal.SetActive(true);
