@@ -119,7 +119,9 @@ public class Jobs
 		Run("vidas hit=lava");
 		Assert.Equal(2, vidas.Vidas);
 		Assert.True(Printed("Application LoadLevel nivel"));
-		Run("vidas Vidas=0 enter=lava");
+		Run("vidas Vidas=1 hit=lava");
+		Assert.Equal((0, "nivel"), (vidas.Vidas, Application.loadedLevelName));
+		Run("vidas enter=lava");
 		Assert.Equal("menu", Application.loadedLevelName);
 		Assert.Equal(3, vidas.Vidas);
 	}
@@ -221,7 +223,7 @@ public class Jobs
 		Run("SoundButton click=400,240 frame");
 		Assert.Equal(new[] { "sonido" }, Objeto("SoundButton").audio.played);
 		Run("AnimButton AnimSoundButton at=AnimSoundButton=3,0,0 click=400,240 frame click=700,240 frame");
-		Assert.False(Objeto("AnimButton").activeSelf);
+		Assert.False(Objeto("AnimButton").activeSelf || Objeto("AnimSoundButton").activeSelf);
 		Assert.Null(Objeto("objeto").animation.playing);
 		Then("ActivateWhileInside ActivateWhileInside.objeto=AnimButton stay=Player click=400,240 frame");
 		Assert.Equal("clip", Objeto("objeto").animation.playing);
