@@ -45,9 +45,10 @@ public static class Program
 			case "stay": Send("OnTriggerStay", Find(value).collider); break;
 			case "exit": Send("OnTriggerExit", Find(value).collider); break;
 			case "hit": Send("OnCollisionEnter", new Collision(Find(value))); break;
+			case "touch" when value == "": Input.touches = new Touch[0]; break;
 			case "touch":
-				Vector3 touch = value == "" ? default : Point(value);
-				Input.touches = value == "" ? new Touch[0] : Input.touches.Append(new Touch { position = new Vector2(touch.x, touch.y) }).ToArray();
+				Vector3 touch = Point(value);
+				Input.touches = Input.touches.Append(new Touch { position = new Vector2(touch.x, touch.y) }).ToArray();
 				break;
 			case "click":
 				Input.mousePosition = Point(value);
