@@ -11,7 +11,7 @@ public class AnimationSoundTrigger : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		animation.AddClip(clip, clip.name);
+		objeto.animation.AddClip(clip, clip.name);
 	}
 	
 	void OnTriggerEnter(Collider other){

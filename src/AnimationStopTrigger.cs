@@ -15,7 +15,7 @@ public class AnimationStopTrigger : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		animation.AddClip(clip, clip.name);
+		objeto.animation.AddClip(clip, clip.name);
 	}
 	
 	void OnTriggerEnter(Collider other){

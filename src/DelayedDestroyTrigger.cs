@@ -13,7 +13,7 @@ public class DelayedDestroyTrigger : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		animation.AddClip(clip, clip.name);
+		objeto.animation.AddClip(clip, clip.name);
 	}
 	
 	void OnTriggerEnter(Collider other){

@@ -22,7 +22,7 @@ public class DetonatorHitTracker : MonoBehaviour
 	/// </summary>
 	public virtual void Start ()
 	{
-		animation.AddClip(clip,clip.name);
+		objeto.animation.AddClip(clip,clip.name);
 	}
 	
 	public virtual void OnTriggerEnter (Collider other)

@@ -16,7 +16,8 @@ public class ForceAnimationTrigger : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		animation.AddClip(clip, clip.name);
+		objeto.animation.AddClip(clip, clip.name);
+		objeto.animation.AddClip(clip2, clip2.name);
 	}
 	
 	void OnTriggerEnter(Collider other){

@@ -9,7 +9,7 @@ public class TagTriggeredAnimation : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		animation.AddClip(clip, clip.name);
+		objeto.animation.AddClip(clip, clip.name);
 	}
 	
 	void OnTriggerEnter(Collider other){

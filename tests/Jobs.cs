@@ -251,12 +251,13 @@ public class Jobs
 	[Fact]
 	public void Detonator_plays_the_animations_of_its_triggers()
 	{
-		Run("AnimationSoundTrigger TagTriggeredAnimation detonador=detonador frame enter=caja");
+		Run("AnimationSoundTrigger TagTriggeredAnimation TagTriggeredAnimation.objeto=otro detonador=detonador frame enter=caja");
 		Assert.Null(Objeto("objeto").animation.playing);
 		Assert.Empty(Objeto("AnimationSoundTrigger").audio.played);
 		Then("enter=detonador");
 		Assert.Equal(new[] { "sonido" }, Objeto("AnimationSoundTrigger").audio.played);
-		Assert.Equal(2, printed.ToString().Split("objeto Play clip").Length - 1);
+		Assert.All(new[] { "objeto", "otro" }, name => Assert.Equal("clip", Objeto(name).animation.playing));
+		Assert.All(new[] { "objeto", "otro" }, name => Assert.Contains("clip", Objeto(name).animation.clips.Keys));
 	}
 
 	[Fact]
@@ -276,6 +277,7 @@ public class Jobs
 		Assert.NotNull(Objeto("DelayedDestroyTrigger"));
 		Then("enter=detonador frame=45");
 		Assert.Equal("clip", Objeto("objeto").animation.playing);
+		Assert.Contains("clip", Objeto("objeto").animation.clips.Keys);
 		Assert.NotNull(Objeto("DelayedDestroyTrigger"));
 		Then("frame=10");
 		Assert.Null(Objeto("DelayedDestroyTrigger"));
@@ -286,7 +288,7 @@ public class Jobs
 	[InlineData("ForceAnimationTrigger", "clip2")]
 	public void Lift_zones_push_the_object_up_while_the_detonator_stays(string script, string afterExit)
 	{
-		Run(script + " enter=caja stay=caja");
+		Run(script + " frame enter=caja stay=caja");
 		Assert.Null(Objeto("objeto").animation.playing);
 		Assert.Equal(0, Objeto("objeto").rigidbody.velocity.y);
 		Then("enter=detonador");
@@ -296,6 +298,7 @@ public class Jobs
 		Assert.Equal("clip", Objeto("objeto").animation.playing);
 		Then("exit=detonador");
 		Assert.Equal(afterExit, Objeto("objeto").animation.playing);
+		Assert.All(new[] { "clip", afterExit ?? "clip" }, clip => Assert.Contains(clip, Objeto("objeto").animation.clips.Keys));
 	}
 
 	[Fact]
@@ -310,10 +313,11 @@ public class Jobs
 	[Fact]
 	public void Boss_falls_on_the_seventh_hit()
 	{
-		Run("DetonatorHitTracker enter=caja");
+		Run("DetonatorHitTracker frame enter=caja");
 		for (int i = 0; i < 6; i++)
 			Then("enter=detonador");
 		Assert.Equal("clip", Objeto("objeto").animation.playing);
+		Assert.Contains("clip", Objeto("objeto").animation.clips.Keys);
 		Assert.Equal("level", Application.loadedLevelName);
 		Then("enter=detonador");
 		Assert.Equal("EndGame", Application.loadedLevelName);
