@@ -256,8 +256,11 @@ public class Jobs
 		Assert.Empty(Objeto("AnimationSoundTrigger").audio.played);
 		Then("enter=detonador");
 		Assert.Equal(new[] { "sonido" }, Objeto("AnimationSoundTrigger").audio.played);
-		Assert.All(new[] { "objeto", "otro" }, name => Assert.Equal("clip", Objeto(name).animation.playing));
-		Assert.All(new[] { "objeto", "otro" }, name => Assert.Contains("clip", Objeto(name).animation.clips.Keys));
+		Assert.All(new[] { "objeto", "otro" }, name =>
+		{
+			Assert.Equal("clip", Objeto(name).animation.playing);
+			Assert.Contains("clip", Objeto(name).animation.clips.Keys);
+		});
 	}
 
 	[Fact]
