@@ -20,9 +20,9 @@ public class AnimButton : MonoBehaviour
 
 		RaycastHit hit = new RaycastHit();
 		// The clip must already be in objeto's animation component, or Play finds nothing.
-		if ((collider.Raycast (ray, out hit, 100)) && Input.GetButtonDown ("Fire1")) 
+		if (collider.Raycast (ray, out hit, 100) && Input.GetButtonDown ("Fire1")) 
 		{
-			(objeto).animation.Play(clip.name);
+			objeto.animation.Play(clip.name);
 		}
 		Debug.DrawLine (ray.origin, hit.point);
 	}

@@ -21,9 +21,9 @@ public class AnimSoundButton : MonoBehaviour
 
 		RaycastHit hit = new RaycastHit();
 		// Plays the clip on another object and a sound from this object's AudioSource.
-		if ((collider.Raycast (ray, out hit, 100)) && Input.GetButtonDown ("Fire1")) 
+		if (collider.Raycast (ray, out hit, 100) && Input.GetButtonDown ("Fire1")) 
 		{
-			(objeto).animation.Play(clip.name);
+			objeto.animation.Play(clip.name);
 			audio.PlayOneShot(sonido);
 		}
 		Debug.DrawLine (ray.origin, hit.point);

@@ -20,7 +20,7 @@ public class ConfirmPromptTrigger : MonoBehaviour
 				
 		RaycastHit hit = new RaycastHit();
 		// Shows the confirmation prompt and plays its animation when this collider is clicked.
-		if ((collider.Raycast (ray, out hit, 100)) && Input.GetButtonDown ("Fire1")) 
+		if (collider.Raycast (ray, out hit, 100) && Input.GetButtonDown ("Fire1")) 
 		{
 			Debug.Log("bien");
 			estas.SetActive(true);

@@ -27,7 +27,7 @@ public class DetonatorHitTracker : MonoBehaviour
 	
 	public virtual void OnTriggerEnter (Collider other)
 	{
-		if((other.gameObject==detonador))
+		if(other.gameObject==detonador)
 		{
 			// Starting at 6, the end scene loads on the seventh hit, when the count drops below
 			// zero.

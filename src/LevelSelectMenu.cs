@@ -22,7 +22,7 @@ public class LevelSelectMenu : MonoBehaviour
 				
 		RaycastHit hit = new RaycastHit();
 		// Hides the confirmation prompt before loading, in case these objects survive the load.
-		if ((collider.Raycast (ray, out hit, 100)) && Input.GetButtonDown ("Fire1")) 
+		if (collider.Raycast (ray, out hit, 100) && Input.GetButtonDown ("Fire1")) 
 		{
 			estas.SetActive(false);
 			YesButton.SetActive(false);

@@ -18,7 +18,7 @@ public class MainMenuButton : MonoBehaviour
 				
 		RaycastHit hit = new RaycastHit();
 		// Loads the scene named in niveles when clicked.
-		if ((collider.Raycast (ray, out hit, 100)) && Input.GetButtonDown ("Fire1")) 
+		if (collider.Raycast (ray, out hit, 100) && Input.GetButtonDown ("Fire1")) 
 		{
 			Application.LoadLevel(niveles);
 		}

@@ -25,7 +25,7 @@ public class ProgressGate : MonoBehaviour
 		if (!PlayerPrefs.HasKey(dato))
 		Destroy(gameObject);
 		// The key is checked again because Destroy only takes effect at frame end.
-		if ((collider.Raycast (ray, out hit, 100)) && Input.GetButtonDown ("Fire1") && PlayerPrefs.HasKey(dato)) 
+		if (collider.Raycast (ray, out hit, 100) && Input.GetButtonDown ("Fire1") && PlayerPrefs.HasKey(dato)) 
 		{
 			Application.LoadLevel(niveles);
 		}

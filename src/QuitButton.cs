@@ -15,7 +15,7 @@ public class QuitButton : MonoBehaviour
 				
 		RaycastHit hit = new RaycastHit();
 		// Application.Quit does nothing in the editor.
-		if ((collider.Raycast (ray, out hit, 100)) && Input.GetButtonDown ("Fire1")) 
+		if (collider.Raycast (ray, out hit, 100) && Input.GetButtonDown ("Fire1")) 
 		{
 			Application.Quit();
 		}

@@ -17,7 +17,7 @@ public class SoundButton : MonoBehaviour
 
 		RaycastHit hit = new RaycastHit();
 		// PlayOneShot lets overlapping clicks layer their sounds instead of restarting them.
-		if ((collider.Raycast (ray, out hit, 100)) && Input.GetButtonDown ("Fire1")) 
+		if (collider.Raycast (ray, out hit, 100) && Input.GetButtonDown ("Fire1")) 
 		{
 			audio.PlayOneShot(sonido);
 		}

@@ -17,7 +17,7 @@ public class coloreslava : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		if ((PlayerPrefs.HasKey("amarillo")))
+		if (PlayerPrefs.HasKey("amarillo"))
 		{
 			PlayerPrefs.DeleteKey("azul");
 			PlayerPrefs.DeleteKey("amarillo");

@@ -18,7 +18,7 @@ public class transformar : MonoBehaviour
 		// Matches the object name exactly and moves that object's transform to the target.
 		if	(obj.name == Transformado)
 		{
-			obj.transform.position=(Teleport.position);
+			obj.transform.position=Teleport.position;
 		}
 	}
 }
