@@ -75,9 +75,7 @@ public class PlayerControls : MonoBehaviour {
 	// Below fallLimit the current scene is reloaded.
 	if (transform.position.y < fallLimit)
 	{
-		string loadedLevel;
-		loadedLevel = Application.loadedLevelName;
-		Application.LoadLevel(loadedLevel);
+		Application.LoadLevel(Application.loadedLevelName);
 	}	
 	}
 	

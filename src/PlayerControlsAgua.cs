@@ -73,9 +73,7 @@ public class PlayerControlsAgua : MonoBehaviour {
 	// Below fallLimit the current scene reloads.
 	if (transform.position.y < fallLimit)
 	{
-		string loadedLevel;
-		loadedLevel = Application.loadedLevelName;
-		Application.LoadLevel(loadedLevel);
+		Application.LoadLevel(Application.loadedLevelName);
 	}	
 	}
 	
