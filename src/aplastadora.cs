@@ -3,7 +3,7 @@ using UnityEngine;
 public class aplastadora : MonoBehaviour {
 	
 	public GameObject objeto;
-	bool isvisible;
+	bool armed;
 	public float seconds = 5;
 	
 	/// <summary>
@@ -13,11 +13,11 @@ public class aplastadora : MonoBehaviour {
 		if (seconds > 0) 
 			seconds -= Time.deltaTime;
 		if (seconds <= 0)
-			isvisible=true;
+			armed=true;
 		}
 		
 	void  OnTriggerEnter (){
-		if (isvisible)
+		if (armed)
 			objeto.animation.Play("aplastadora");
 	}
 	}
