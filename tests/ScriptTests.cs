@@ -1,5 +1,5 @@
-// One test for each job in shared/jobs.md, driven through the example's host as the program drives
-// the scripts, then the rules the jobs rest on. The engine's state is static: tests run one at a time.
+// A test for each thing the scripts do, driven through the example's host as the program drives them,
+// then the rules those rest on. The engine's state is static: tests run one at a time.
 using System;
 using System.IO;
 using System.Linq;
@@ -8,11 +8,11 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class Jobs
+public class ScriptTests
 {
 	readonly StringWriter printed = new StringWriter();
 
-	public Jobs()
+	public ScriptTests()
 	{
 		GameObject.scene.Clear();
 		PlayerPrefs.DeleteAll();
